@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace CapstoneProjectAEReader.Entities.Models
+{
+    [Serializable]
+    public class Note
+    {
+    }
+}
